@@ -9,6 +9,7 @@ var visitor = new Collider2D { gameObject = new GameObject("visitor") { tag = ar
 for (Time.time = 0; Console.ReadLine() is string line; Time.time++)
 {
     Input.held = line.Select(c => (KeyCode)c).ToHashSet();
+    if (Time.time == 0) quiz.SendMessage("OnTriggerEnter2D", visitor);
     quiz.SendMessage("OnTriggerStay2D", visitor);
     quiz.SendMessage("Update");
     quiz.RunDueInvokes();

@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Runs the quiz every frame: question 1 on keys 1/2, question 2 on keys 3/4, question 3 on keys
-/// 5/6; each later check runs only after the earlier flag is set.
+/// Runs the quiz every frame: question 1, once shown, on keys 1/2, question 2 on keys 3/4,
+/// question 3 on keys 5/6; each later check runs only after the earlier flag is set.
 /// </summary>
 public class test : MonoBehaviour
 {
@@ -28,7 +28,10 @@ public class test : MonoBehaviour
     void Update()
     {
 
-        CheckAns1();
+        if (Question1.activeSelf)
+        {
+            CheckAns1();
+        }
         if (isit == true)
         {
             CheckAns2();
@@ -40,10 +43,9 @@ public class test : MonoBehaviour
 
     }
     /// <summary>
-    /// Fires every physics step while the player overlaps, so both Invokes are queued again each
-    /// step and the hint keeps reappearing.
+    /// Fires once when the player enters: shows the hint and queues hiding it and showing question 1.
     /// </summary>
-    private void OnTriggerStay2D(Collider2D coll)
+    private void OnTriggerEnter2D(Collider2D coll)
     {
         if(coll.gameObject.CompareTag("Player"))
         {

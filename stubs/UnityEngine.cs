@@ -45,7 +45,7 @@ namespace UnityEngine
 
         public void SendMessage(string methodName, params object[] args) =>
             GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
-                .Invoke(this, args);
+                ?.Invoke(this, args);
 
         // Runs, in time order, each queued Invoke whose time the clock has reached.
         public void RunDueInvokes()
